@@ -1,0 +1,50 @@
+using UnityEngine;
+
+namespace AnimationOrTween
+{
+	public enum Trigger
+	{
+		OnClick,
+		OnHover,
+		OnPress,
+		OnHoverTrue,
+		OnHoverFalse,
+		OnPressTrue,
+		OnPressFalse,
+		OnActivate,
+		OnActivateTrue,
+		OnActivateFalse,
+		OnDoubleClick,
+		OnSelect,
+		OnSelectTrue,
+		OnSelectFalse,
+	}
+
+	public enum Direction
+	{
+		/// <summary>
+		/// Values are signed so a direction can be multiplied into tween progress; Toggle flips the
+		/// current way.
+		/// </summary>
+		Reverse = -1,
+		Toggle = 0,
+		Forward = 1,
+	}
+
+	public enum DisableCondition
+	{
+		/// <summary>
+		/// Signs match Direction, so a condition can be compared with the direction that just
+		/// finished.
+		/// </summary>
+		DisableAfterReverse = -1,
+		DoNotDisable = 0,
+		DisableAfterForward = 1,
+	}
+
+	public enum EnableCondition
+	{
+		DoNothing = 0,
+		EnableThenPlay = 1,
+	}
+}

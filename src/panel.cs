@@ -1,0 +1,75 @@
+using UnityEngine;
+public class panel : MonoBehaviour {
+	public GameObject Resume;
+	public GameObject Menu;
+	public GameObject Pause ;
+	public GameObject pausebackground ;
+	public static GameObject Sound;
+	public bool isMenu;
+	public bool isPause;
+	public GameObject HighScore;
+	public GameObject MainChar;
+	// Use this for initialization
+	void Start () {
+	}
+	void FixedUpdate() {
+		if (Input.GetKeyUp (KeyCode.Escape) && isMenu) {
+			Application.Quit();	
+		}
+		if (Input.GetKeyUp(KeyCode.Escape) && isPause)
+		{
+			Resume.SetActive(true);
+			Menu.SetActive(true);
+			pausebackground.SetActive(true);
+			Pause.SetActive(false);
+	
+			// FixedUpdate stops while timeScale is 0, so Escape is not read again until the game
+			// resumes.
+			OnPauseClicked();
+	    }
+    }
+	
+	void OnMenuClicked(){
+		// timeScale and static fields persist across scene loads, so they are reset before loading
+		// the menu.
+		Time.timeScale = 1;
+		MainChar.transform.position = new Vector3(0, 0, 61);
+		RoadRunner.distanceTraveled = 0;
+		RoadRunner.travelSpeed = 20;
+		Move.RushSpeed = 1;
+		Move.verticalSpeed = 0f;
+		Move.RushLimit = false; 
+		EndGame.OnEndGame = false;
+		Application.LoadLevel ("menu");
+	}
+	
+	void OnPauseClicked()
+	{
+		Time.timeScale = 0;
+		// Sound is static and so is not set from the inspector; it must be assigned before a
+		// pause.
+		Sound.audio.Stop();
+	}
+	
+	void OnResumeClicked(){
+		Time.timeScale = 1;
+
+		pausebackground.SetActive(false);
+
+
+
+	}
+
+	void OnStartClicked(){
+		Application.LoadLevel ("loading");
+	}
+	void OnHighScore(){
+		HighScore.SetActive (true);
+	}
+	void OffHighScore(){
+		HighScore.SetActive (false);
+		
+	}
+
+   
+}

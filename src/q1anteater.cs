@@ -1,0 +1,97 @@
+using UnityEngine;
+
+/// <summary>
+/// Answer button for the anteater question; a right answer pays coins and records this button's
+/// tag.
+/// </summary>
+public class q1anteater : MonoBehaviour {
+	
+	public activecard activecard_;
+	public choiceanswer choicee_;
+	public GameObject anteater;
+	public GameObject donkey;
+	public GameObject elephant;
+	public GameObject peacock;
+	
+	public GameObject correct;
+	public GameObject wrong;
+	
+	// Use this for initialization
+	void Start () {
+		
+		// Start runs after Awake, so these scene-wide lookups replace the values from
+		// GetComponent.
+		activecard_ = (activecard)FindObjectOfType(typeof(activecard));
+		choicee_ = (choiceanswer)FindObjectOfType(typeof(choiceanswer));
+	
+	}
+	
+	void Awake() {
+		
+		activecard_ = GetComponent<activecard> ();
+		choicee_ = GetComponent<choiceanswer> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	void OnClick () {
+		// Instantiated copies are named with a "(Clone)" suffix, so only a card made from the
+		// "anteater" prefab counts as right.
+		if (activecard.ActiveItem.name == "anteater(Clone)") {
+			
+			correct.audio.Play();
+			// Every right answer adds 100 coins.
+			EndGameCoin.coin += 100;
+			Score.ItemsAnswered.Add(this.gameObject.tag);
+			
+			// Index 0 exists here, because a tag was added to the list on the line above; it is
+			// the first tag recorded.
+			Debug.Log (Score.ItemsAnswered[0] +"correct");
+			anteater.SetActive(false);
+			donkey.SetActive(false);
+			elephant.SetActive(false);
+			peacock.SetActive(false);
+			// All four choices are hidden before the next card or the end screen is shown, on both
+			// the right and the wrong path.
+			displaynextcard();
+			choicee_.displaychoice ();
+
+			PlayerPrefs.SetInt("anteater",1);
+
+		}
+		
+		
+		else {
+			wrong.audio.Play();
+			Debug.Log ("Wrong!");
+			anteater.SetActive(false);
+			donkey.SetActive(false);
+			elephant.SetActive(false);
+			peacock.SetActive(false);
+			displaynextcard();
+			
+			choicee_.displaychoice ();
+		}
+	}
+	
+	/// <summary>
+	/// Spawns the next card while any remain; otherwise it ends the game.
+	/// </summary>
+	void displaynextcard () {
+		
+		// if still contain question
+		// else end
+		
+		if (activecard_.IsMoreDropItemAvailable()) {
+			activecard_.SpawnNextDropItem ();
+		}
+		
+		else {
+			activecard_.end();               // end game and display score card
+		}
+	}
+
+}

@@ -1,0 +1,79 @@
+using UnityEngine;
+
+/// <summary>
+/// Answer button for the hippopotamus card; a click checks the shown card, plays a sound, hides the
+/// four choices and moves to the next card.
+/// </summary>
+public class q6hippopotamus : MonoBehaviour {
+	
+	public activecard activecard_;
+	public choiceanswer choicee_;
+	public GameObject porcupine;
+	public GameObject hippopotamus;
+	public GameObject walrus;
+	public GameObject whale;
+	public GameObject correct;
+	public GameObject wrong;
+	
+	// Use this for initialization
+	void Start () {
+		
+		activecard_ = (activecard)FindObjectOfType(typeof(activecard));
+		choicee_ = (choiceanswer)FindObjectOfType(typeof(choiceanswer));
+	}
+	
+	/// <summary>
+	/// Awake runs before Start, so these GetComponent results are replaced by the scene-wide
+	/// lookups in Start.
+	/// </summary>
+	void Awake()
+	{
+		activecard_ = GetComponent<activecard>();
+		choicee_ = GetComponent<choiceanswer>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+	}
+	
+	void OnClick()
+	{
+		// Spawned cards carry Unity's "(Clone)" suffix, so renaming the prefab breaks this match.
+		if (activecard.ActiveItem.name == "hippopotamus(Clone)") 
+		{
+			correct.audio.Play();
+			EndGameCoin.coin += 100;				
+			Score.ItemsAnswered.Add( this.gameObject.tag );
+			Debug.Log("correct");
+			porcupine.SetActive(false);
+			hippopotamus.SetActive(false);
+			walrus.SetActive(false);
+			whale.SetActive(false);
+			// Advances the card before the choices are redrawn so they match the new card.
+			displaynextcard();
+			choicee_.displaychoice();				
+			PlayerPrefs.SetInt("hippo", 6);	
+		}	
+		else   
+		{
+			wrong.audio.Play();
+			Debug.Log("Wrong!");
+			porcupine.SetActive(false);
+			hippopotamus.SetActive(false);
+			walrus.SetActive(false);
+			whale.SetActive(false);
+			displaynextcard();
+			choicee_.displaychoice();
+		}
+
+	}
+		
+	private void displaynextcard()
+	{
+		if(activecard_.IsMoreDropItemAvailable())			
+			activecard_.SpawnNextDropItem();
+		else			
+			activecard_.end();	
+	}
+}
