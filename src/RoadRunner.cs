@@ -13,7 +13,8 @@ public class RoadRunner : MonoBehaviour
 
     void Start () 
     {
-
+        // The static distance outlives the scene, so each run starts from 0 here.
+        distanceTraveled = 0;
 	}
 
     void Update()

@@ -32,7 +32,7 @@ public class SpawnAnimalcard : MonoBehaviour {
 					// Saves the index of the card just spawned under "card".
 					PlayerPrefs.SetInt ("card", x - 1);
 				}
-				yield return new WaitForSeconds (Timer);
+				yield return new WaitForSeconds (10);
 			}
 		}
 	}

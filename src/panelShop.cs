@@ -60,15 +60,15 @@ public class panelShop : MonoBehaviour
         MagnetLevel = PlayerPrefs.GetInt("MagnetLevel");
         DoubleCoinLevel = PlayerPrefs.GetInt("DoubleCoinLevel");
 
-        // A missing price key reads as 0, so the first purchase of each upgrade costs 500.
-        FlyItemPrice = 500 + PlayerPrefs.GetInt("FlyItemPrice");
-        RushItemPrice = 500 + PlayerPrefs.GetInt("RushItemPrice");
-        BoostItemPrice = 500 + PlayerPrefs.GetInt("BoostItemPrice");
-        MagnetItemPrice = 500 + PlayerPrefs.GetInt("MagnetItemPrice");
-        DoubleCoinItemPrice = 500 + PlayerPrefs.GetInt("DoubleCoinItemPrice");
+        // A purchase saves the next level's price; a missing price key gives 500, the first one.
+        FlyItemPrice = PlayerPrefs.GetInt("FlyItemPrice", 500);
+        RushItemPrice = PlayerPrefs.GetInt("RushItemPrice", 500);
+        BoostItemPrice = PlayerPrefs.GetInt("BoostItemPrice", 500);
+        MagnetItemPrice = PlayerPrefs.GetInt("MagnetItemPrice", 500);
+        DoubleCoinItemPrice = PlayerPrefs.GetInt("DoubleCoinItemPrice", 500);
 
         // These effect values are only written here and by the purchase handlers, and are only
-        // read once, in Start.
+        // read in Start.
         FlyEnergyReduction = PlayerPrefs.GetFloat("FlyEnergy");
         RushEnergyReduction = PlayerPrefs.GetFloat("RushEnergy");
         BoostTimeOut    = PlayerPrefs.GetFloat("Boost");
@@ -79,7 +79,7 @@ public class panelShop : MonoBehaviour
 	void Update () 
 	{
         // Levels are read again every frame so the indicators follow the saved values. Prices are
-        // only read in Start.
+        // only read in Start, which Reset runs again.
         FlyLevel = PlayerPrefs.GetInt("FlyLevel");
         RushLevel = PlayerPrefs.GetInt("RushLevel");
         BoostLevel = PlayerPrefs.GetInt("BoostLevel");
@@ -357,8 +357,10 @@ public class panelShop : MonoBehaviour
 
     void OnReset()
     {
-        // This clears every saved key, including coins, not just the shop data.
+        // This clears every saved key, including coins, not just the shop data, and reads the
+        // level 0 values back.
         PlayerPrefs.DeleteAll();
+        Start();
     }
 
     void OnNoMoneyClick()
