@@ -1,10 +1,7 @@
-// Stand-in for the Heyzap ads service: it shows no ads, and only remembers that it was started.
+// Stand-in for the Heyzap ads service: it shows no ads, and start only lets the call be made.
 public static class Heyzap
 {
-	public static bool started;
-
 	public static void start(int options)
 	{
-		started = true;
 	}
 }

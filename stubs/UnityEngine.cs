@@ -16,8 +16,6 @@ namespace UnityEngine
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
-
-		public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:0.0}, {1:0.0}, {2:0.0})", x, y, z); }
 	}
 
 	public struct Quaternion
@@ -214,9 +212,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Behaviour : Component { }
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		/// <summary>Runs the routine at once to its first yield.</summary>
 		public Coroutine StartCoroutine(IEnumerator routine)
@@ -230,7 +226,7 @@ namespace UnityEngine
 
 	public class Collider : Component { }
 
-	public class AudioSource : Behaviour
+	public class AudioSource : Component
 	{
 		public bool isPlaying;
 
