@@ -21,6 +21,7 @@ public class Score : MonoBehaviour
         ScoreCounter = 1;
         ScoreCount = 0;
         cardcounter = 0;
+        ItemsCollected.Clear();
         EndGameCoin.coin = 0;
     }
 

@@ -17,6 +17,8 @@ public class TotalCoin : MonoBehaviour {
 	void Update () 
     {
 
+        // Follows the saved total after a purchase or a Reset in the shop.
+        Coins.text = "" + PlayerPrefs.GetInt("TotalCoin");
        
 	
 	}

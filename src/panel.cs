@@ -30,9 +30,10 @@ public class panel : MonoBehaviour {
     }
 	
 	void OnMenuClicked(){
-		// timeScale and static fields persist across scene loads, so they are reset before loading
-		// the menu.
+		// timeScale, the volume and static fields persist across scene loads, so they are reset
+		// before loading the menu.
 		Time.timeScale = 1;
+		AudioListener.volume = MusicVoumeController.volume;
 		MainChar.transform.position = new Vector3(0, 0, 61);
 		RoadRunner.distanceTraveled = 0;
 		RoadRunner.travelSpeed = 20;

@@ -357,8 +357,13 @@ public class panelShop : MonoBehaviour
 
     void OnReset()
     {
-        // This clears every saved key, including coins, not just the shop data, and reads the
-        // level 0 values back.
+        // This hides the current levels' marks, clears every saved key, including coins, not just
+        // the shop data, and reads the level 0 values back.
+        LevelFly[FlyLevel].SetActive(false);
+        LevelRush[RushLevel].SetActive(false);
+        LevelBoost[BoostLevel].SetActive(false);
+        LevelMagnet[MagnetLevel].SetActive(false);
+        LevelDoubleCoin[DoubleCoinLevel].SetActive(false);
         PlayerPrefs.DeleteAll();
         Start();
     }

@@ -290,7 +290,7 @@ namespace UnityEngine
 	/// <summary>Saved values, kept in a plain file that Save writes, one "type, key, value" line each.</summary>
 	public static class PlayerPrefs
 	{
-		public static string path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "endless-runner", "playerprefs.txt");
+		public static string path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "endless-runner", "playerprefs.txt");
 		static Dictionary<string, object> values;
 
 		static Dictionary<string, object> Values

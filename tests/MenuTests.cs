@@ -49,7 +49,7 @@ public class MenuTests : Play
 		StartRun();
 		Do("frames 60", "click PauseButton", "click MainMenuButton", "frames 1");
 		Assert.Equal("menu", Engine.scene);
-		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
 		Assert.InRange(RoadRunner.distanceTraveled, 0, 1);
 		Assert.False(EndGame.OnEndGame);
 	}

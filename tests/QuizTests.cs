@@ -64,6 +64,18 @@ public class QuizTests : Play
 	}
 
 	[Fact]
+	public void TheCardsOfAnAbandonedRunAreNotAsked()
+	{
+		StartRun();
+		PickUpFirstCard();
+		Do("click PauseButton", "click MainMenuButton", "frames 1");
+		StartRun();
+		HitObstacle();
+		Assert.Null(activecard.ActiveItem);
+		Assert.True(Shown("ScoreCard"));
+	}
+
+	[Fact]
 	public void ASecondRunStartsLikeTheFirst()
 	{
 		StartRun();

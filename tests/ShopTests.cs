@@ -29,6 +29,7 @@ public class ShopTests : Play
 		Assert.False(Shown("NoMoney"));
 		Do("key escape", "frames 1");
 		Assert.True(Shown("Menu") && !Shown("Shop"));
+		Assert.Equal("500", Text("TotalCoin"));
 		Assert.False(Engine.quit);
 	}
 
@@ -63,7 +64,9 @@ public class ShopTests : Play
 		OpenShop(500);
 		Do("click BuyMagnet", "click Reset", "frames 1");
 		Assert.Equal(("500", "0"), (Text("MagnetPrice"), Text("ShopCoins")));
-		Assert.True(Shown("MagnetLevel0"));
+		Assert.True(Shown("MagnetLevel0") && !Shown("MagnetLevel1"));
 		Assert.Equal(0, PlayerPrefs.GetInt("MagnetLevel"));
+		Do("key escape", "frames 1");
+		Assert.Equal("0", Text("TotalCoin"));
 	}
 }
