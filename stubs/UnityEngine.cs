@@ -323,7 +323,7 @@ namespace UnityEngine
 
 		public static void Save()
 		{
-			Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path)));
+			Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
 			File.WriteAllLines(path, Values.Select(p => string.Format(CultureInfo.InvariantCulture, "{0}\t{1}\t{2}", p.Value is int ? "int" : "float", p.Key, p.Value)));
 		}
 	}

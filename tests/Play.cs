@@ -18,7 +18,6 @@ public abstract class Play : IDisposable
 		Time.timeScale = 1;
 		AudioListener.volume = 1;
 		Screen.sleepTimeout = SleepTimeout.SystemSetting;
-		Score.ItemsCollected.Clear();
 		Engine.errors.Clear();
 		Program.Start();
 	}
