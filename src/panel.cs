@@ -12,7 +12,7 @@ public class panel : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	}
-	void FixedUpdate() {
+	void Update() {
 		if (Input.GetKeyUp (KeyCode.Escape) && isMenu) {
 			Application.Quit();	
 		}
@@ -23,8 +23,8 @@ public class panel : MonoBehaviour {
 			pausebackground.SetActive(true);
 			Pause.SetActive(false);
 	
-			// FixedUpdate stops while timeScale is 0, so Escape is not read again until the game
-			// resumes.
+			// Key releases are read once a frame, in Update, which also runs while timeScale is 0;
+			// Escape during the pause only pauses again.
 			OnPauseClicked();
 	    }
     }

@@ -58,7 +58,7 @@ public class q15rhinoceros : MonoBehaviour {
 			displaynextcard();
 			choicee_.displaychoice ();
 
-			PlayerPrefs.SetInt("shinoceros",15);
+			PlayerPrefs.SetInt("rhinoceros",15);
 
 		}
 		

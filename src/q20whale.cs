@@ -56,7 +56,7 @@ public class q20whale : MonoBehaviour {
 			displaynextcard();
 			choicee_.displaychoice ();
 
-			PlayerPrefs.SetInt("whale)",20);
+			PlayerPrefs.SetInt("whale",20);
 
 		}
 		

@@ -50,6 +50,16 @@ public class QuizTests : Play
 	}
 
 	[Fact]
+	public void ARightAnswerIsSavedUnderTheAnimalsName()
+	{
+		StartRun();
+		Do("frames 8410", "touch rhinoceros(Clone)", "frames 3100", "touch whale(Clone)");
+		HitObstacle();
+		Do("click rhinoceros", "frames 1", "click whale", "frames 1");
+		Assert.Equal((15, 20), (PlayerPrefs.GetInt("rhinoceros"), PlayerPrefs.GetInt("whale")));
+	}
+
+	[Fact]
 	public void WithNoCardTheScoreCardComesAtOnce()
 	{
 		PlayerPrefs.SetInt("HighScore", 100000);
