@@ -15,6 +15,7 @@ public abstract class Play : IDisposable
 		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "runner-tests-" + Environment.ProcessId, "playerprefs.txt");
 		PlayerPrefs.Reload();
 		PlayerPrefs.DeleteAll();
+		Time.time = 0;
 		Time.timeScale = 1;
 		AudioListener.volume = 1;
 		Screen.sleepTimeout = SleepTimeout.SystemSetting;

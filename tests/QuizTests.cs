@@ -53,7 +53,7 @@ public class QuizTests : Play
 	public void ARightAnswerIsSavedUnderTheAnimalsName()
 	{
 		StartRun();
-		Do("frames 8410", "touch rhinoceros(Clone)", "frames 3100", "touch whale(Clone)");
+		Do("frames 8630", "touch rhinoceros(Clone)", "frames 3010", "touch whale(Clone)");
 		HitObstacle();
 		Do("click rhinoceros", "frames 1", "click whale", "frames 1");
 		Assert.Equal((15, 20), (PlayerPrefs.GetInt("rhinoceros"), PlayerPrefs.GetInt("whale")));
