@@ -28,7 +28,7 @@ public class SpawnAnimalcard : MonoBehaviour {
 				if (Timer < Time.time) {
 					// animalcards must hold at least twenty prefabs, because x - 1 runs from 0 to
 					// 19.
-					Instantiate(animalcards[x - 1],new Vector3(transform.position.x, transform.position.y, transform.position.z),transform.rotation);
+					Instantiate(animalcards[x - 1],transform.position,transform.rotation);
 					// Saves the index of the card just spawned under "card".
 					PlayerPrefs.SetInt ("card", x - 1);
 				}

@@ -30,7 +30,7 @@ public class SpawnHouse : MonoBehaviour
             {
                 // The integer range excludes size, so House needs at least size entries.
                 spawnSize = Random.Range(0, size);
-                Instantiate(House[spawnSize], new Vector3(transform.position.x, transform.position.y, transform.position.z), transform.rotation);
+                Instantiate(House[spawnSize], transform.position, transform.rotation);
                 yield return new WaitForSeconds(Random.Range(0.4f, 0.6f));
             }
 

@@ -92,7 +92,7 @@ public class SpawnObstacle : MonoBehaviour
 
                 if (SpawnCoinSize < 3)
                 {
-                    Instantiate(Obstacles[spawnSize], new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+                    Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
 
                     // With StandardTime 1.4 this waits 1.7 seconds.
                     nextTime = StandardTime + 0.3f;
@@ -107,7 +107,7 @@ public class SpawnObstacle : MonoBehaviour
             {
                 PowerSpawnRate += 1;
                 SpawnCoinSize = 0;
-                Instantiate(Obstacles[spawnSize], new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+                Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
                 nextTime = StandardTime + 1f;
                 yield return new WaitForSeconds(nextTime);
             }
@@ -128,7 +128,7 @@ public class SpawnObstacle : MonoBehaviour
 
             else if (spawnSize >= 11 && spawnSize < 18)
             {
-                Instantiate(Obstacles[spawnSize], new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity); 
+                Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity); 
                 nextTime = StandardTime - 0.8f;
                 yield return new WaitForSeconds(nextTime);
                 // Range(5, 8) gives 5, 6 or 7 follow-ups, each StandardTime minus 0.8 apart, which
@@ -137,7 +137,7 @@ public class SpawnObstacle : MonoBehaviour
 
                 for (int i = 0; i < sizechecker; i++) {
                     spawnSize = Random.Range(11, 18);
-                    Instantiate(Obstacles[spawnSize], new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+                    Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
                     nextTime = StandardTime - 0.8f;
                     PowerSpawnRate += 1;
                     yield return new WaitForSeconds(nextTime); 
@@ -148,7 +148,7 @@ public class SpawnObstacle : MonoBehaviour
 
             else if (spawnSize >= 18 && spawnSize < 21)
             {
-                Instantiate(Obstacles[spawnSize], new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+                Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
                 nextTime = StandardTime - 0.5f;
 
                 yield return new WaitForSeconds(nextTime);
@@ -156,7 +156,7 @@ public class SpawnObstacle : MonoBehaviour
 
             else if (spawnSize >= 21 && spawnSize < 25)
             {
-                Instantiate(Obstacles[spawnSize], new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+                Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
                 nextTime = StandardTime - 0.5f;
                 yield return new WaitForSeconds(nextTime);
             }

@@ -11,7 +11,6 @@ public class animalcard : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		transform.position = new Vector3 (transform.position.x, transform.position.y, transform.position.z);
 		// Moves the card along its local negative z at speed units per second, so a 0.05 s frame
 		// moves it 0.4 units.
 		transform.Translate(0,0, -(Time.deltaTime * speed));
