@@ -5,7 +5,7 @@ public class SpawnHouse : MonoBehaviour
 {
     public GameObject[] House;
     public int size = 9;
-    private int spawnSize = 8;
+    private int houseIndex = 8;
 
     public bool HouseOn = true;
 
@@ -29,8 +29,8 @@ public class SpawnHouse : MonoBehaviour
             for (int x = 0; x < Random.Range(3, 8); x++)
             {
                 // The integer range excludes size, so House needs at least size entries.
-                spawnSize = Random.Range(0, size);
-                Instantiate(House[spawnSize], transform.position, transform.rotation);
+                houseIndex = Random.Range(0, size);
+                Instantiate(House[houseIndex], transform.position, transform.rotation);
                 yield return new WaitForSeconds(Random.Range(0.4f, 0.6f));
             }
 

@@ -21,7 +21,7 @@ public class SpawnObstacle : MonoBehaviour
 
     private float nextTime = 2f;
     private float StandardTime = 2f;
-    private int spawnSize = 1;
+    private int obstacleIndex = 1;
 
     /// <summary>
     /// The coroutine runs to its first wait inside Start, before any Update, so the first roll uses
@@ -81,18 +81,18 @@ public class SpawnObstacle : MonoBehaviour
 
         while (OnObstacle)
         {
-            spawnSize = Random.Range(0, Size);
+            obstacleIndex = Random.Range(0, Size);
 
 
             // Indices 0 to 3 repeat at most three times in a row; SpawnCoinSize resets when the 4
             // to 7 or 8 to 10 bands are rolled.
-            if (spawnSize < 4)
+            if (obstacleIndex < 4)
             {
                 PowerSpawnRate += 1;
 
                 if (SpawnCoinSize < 3)
                 {
-                    Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
+                    Instantiate(Obstacles[obstacleIndex], transform.position, Quaternion.identity);
 
                     // With StandardTime 1.4 this waits 1.7 seconds.
                     nextTime = StandardTime + 0.3f;
@@ -103,41 +103,41 @@ public class SpawnObstacle : MonoBehaviour
 
             }
 
-            else if (spawnSize >= 4 && spawnSize < 8)
+            else if (obstacleIndex >= 4 && obstacleIndex < 8)
             {
                 PowerSpawnRate += 1;
                 SpawnCoinSize = 0;
-                Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
+                Instantiate(Obstacles[obstacleIndex], transform.position, Quaternion.identity);
                 nextTime = StandardTime + 1f;
                 yield return new WaitForSeconds(nextTime);
             }
 
-            else if (spawnSize >= 8 && spawnSize < 11)
+            else if (obstacleIndex >= 8 && obstacleIndex < 11)
             {
                 SpawnCoinSize = 0;
                 // Spawns only after more than seven spawns counted in PowerSpawnRate, then
                 // restarts the count.
                 if (PowerSpawnRate > 7)
                 {
-                    Instantiate(Obstacles[spawnSize], new Vector3(transform.position.x, transform.position.y + 2f, transform.position.z), Quaternion.identity);
+                    Instantiate(Obstacles[obstacleIndex], new Vector3(transform.position.x, transform.position.y + 2f, transform.position.z), Quaternion.identity);
                     nextTime = StandardTime - 0.6f;
                     yield return new WaitForSeconds(nextTime);
                     PowerSpawnRate = 0;
                 }
             }
 
-            else if (spawnSize >= 11 && spawnSize < 18)
+            else if (obstacleIndex >= 11 && obstacleIndex < 18)
             {
-                Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity); 
+                Instantiate(Obstacles[obstacleIndex], transform.position, Quaternion.identity); 
                 nextTime = StandardTime - 0.8f;
                 yield return new WaitForSeconds(nextTime);
                 // Range(5, 8) gives 5, 6 or 7 follow-ups, each StandardTime minus 0.8 apart, which
                 // is 0.4 seconds at 1.2.
-                int sizechecker = Random.Range(5, 8);
+                int followUps = Random.Range(5, 8);
 
-                for (int i = 0; i < sizechecker; i++) {
-                    spawnSize = Random.Range(11, 18);
-                    Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
+                for (int i = 0; i < followUps; i++) {
+                    obstacleIndex = Random.Range(11, 18);
+                    Instantiate(Obstacles[obstacleIndex], transform.position, Quaternion.identity);
                     nextTime = StandardTime - 0.8f;
                     PowerSpawnRate += 1;
                     yield return new WaitForSeconds(nextTime); 
@@ -146,17 +146,17 @@ public class SpawnObstacle : MonoBehaviour
                 
             }
 
-            else if (spawnSize >= 18 && spawnSize < 21)
+            else if (obstacleIndex >= 18 && obstacleIndex < 21)
             {
-                Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
+                Instantiate(Obstacles[obstacleIndex], transform.position, Quaternion.identity);
                 nextTime = StandardTime - 0.5f;
 
                 yield return new WaitForSeconds(nextTime);
             }
 
-            else if (spawnSize >= 21 && spawnSize < 25)
+            else if (obstacleIndex >= 21 && obstacleIndex < 25)
             {
-                Instantiate(Obstacles[spawnSize], transform.position, Quaternion.identity);
+                Instantiate(Obstacles[obstacleIndex], transform.position, Quaternion.identity);
                 nextTime = StandardTime - 0.5f;
                 yield return new WaitForSeconds(nextTime);
             }
